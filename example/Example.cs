@@ -3,12 +3,11 @@
 using System;
 using Amazon.CDK.AWS.CodeDeploy;
 
-var hosts = new HalfTheHosts();
 var props = new CfnDeploymentConfigProps
 {
     DeploymentConfigName = "HalfAtATime",
     ComputePlatform = "Server",
-    MinimumHealthyHosts = hosts,
+    MinimumHealthyHosts = new HalfTheHosts(),
 };
 Console.WriteLine($"DeploymentConfigName: {props.DeploymentConfigName}");
 Console.WriteLine($"ComputePlatform: {props.ComputePlatform}");
